@@ -55,7 +55,7 @@ public class UnityAds : MonoBehaviour
         {
             if (Advertisement.IsReady("rewardedVideo"))
             {
-                var options = new ShowOptions { resultCallback = HandleShowResult };
+                var options = new ShowOptions { resultCallback = HandleKeyAdResult };
                 Advertisement.Show("video", options);
             }
         }
@@ -68,7 +68,7 @@ public class UnityAds : MonoBehaviour
     {
         if (Advertisement.IsReady("rewardedVideo"))
         {
-            var options = new ShowOptions { resultCallback = HandleShowResult1 };
+            var options = new ShowOptions { resultCallback = HandleCoinAdResult };
             Advertisement.Show("video", options);
         }
     }
@@ -76,7 +76,7 @@ public class UnityAds : MonoBehaviour
     /// Result callback for the key ad. Only Finished grants keys, and any failure is reported as a
     /// connection problem.
     /// </summary>
-    private void HandleShowResult(ShowResult result)
+    private void HandleKeyAdResult(ShowResult result)
     {
         switch (result)
         {
@@ -97,9 +97,9 @@ public class UnityAds : MonoBehaviour
         }
     }
     /// <summary>
-    /// Coin counterpart of HandleShowResult, granting coinReward.
+    /// Coin counterpart of HandleKeyAdResult, granting coinReward.
     /// </summary>
-    private void HandleShowResult1(ShowResult result)
+    private void HandleCoinAdResult(ShowResult result)
     {
         switch (result)
         {
