@@ -26,12 +26,12 @@ public class UnityAds : MonoBehaviour
         // rewritten every frame.
         if (isRewardsCoins)
         {
-            RewardsCoins.text = (managerdata.manager.Getcoin()).ToString();
+            RewardsCoins.text = managerdata.manager.Getcoin().ToString();
             
         }
         if (isRewardsKeys)
         {
-           RewardsKeys.text = (managerdata.manager.getkey()).ToString();
+           RewardsKeys.text = managerdata.manager.getkey().ToString();
         }
         
     }
